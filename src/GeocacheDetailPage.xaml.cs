@@ -57,10 +57,9 @@ namespace Fensavik
 
         async void ButtonMapClicked(System.Object sender, System.EventArgs e)
         {
-            // Namn_sv is passed as the map name for every language setting.
             await Navigation.PushAsync(
                 new MapPage(
-                    viewModel.Item.Namn_sv, 
+                    viewModel.Title, 
                     viewModel.Item.Longitude, 
                     viewModel.Item.Latitude,
                     viewModel.Item.Position
