@@ -35,11 +35,12 @@ namespace Fensavik
             // load from Android
             Stream input = Forms.Context.Assets.Open(filename);
 
-            using (BinaryReader br = new BinaryReader(input))
+            using (input)
+            using (MemoryStream ms = new MemoryStream())
             {
-                // The whole asset is read in one call. The int cast limits a single read to
-                // int.MaxValue bytes.
-                data = br.ReadBytes((int)input.Length);
+                // An asset stream has no Length, so it is copied to its end.
+                input.CopyTo(ms);
+                data = ms.ToArray();
             }
 
             return data;

@@ -51,9 +51,36 @@ namespace Android.Content.Res
     {
         static readonly string Folder = Path.Combine(AppContext.BaseDirectory, "Droid", "Assets");
 
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Folder, fileName));
+        public Stream Open(string fileName) => new AssetStream(File.OpenRead(Path.Combine(Folder, fileName)));
 
-        public AssetFileDescriptor OpenFd(string fileName) => new AssetFileDescriptor { File = (FileStream)Open(fileName) };
+        public AssetFileDescriptor OpenFd(string fileName) => new AssetFileDescriptor { File = File.OpenRead(Path.Combine(Folder, fileName)) };
+    }
+
+    // An asset is read forward only, as on Android: its stream has no Length and cannot seek.
+    class AssetStream : Stream
+    {
+        readonly FileStream file;
+
+        internal AssetStream(FileStream file) { this.file = file; }
+
+        public override bool CanRead => true;
+        public override bool CanSeek => false;
+        public override bool CanWrite => false;
+        public override long Length => throw new NotSupportedException();
+        public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+
+        public override int Read(byte[] buffer, int offset, int count) => file.Read(buffer, offset, count);
+        public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
+        public override void SetLength(long value) => throw new NotSupportedException();
+        public override void Write(byte[] buffer, int offset, int count) => throw new NotSupportedException();
+        public override void Flush() { }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                file.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
     public class AssetFileDescriptor

@@ -77,6 +77,7 @@ namespace Fensavik.Tests
             Assert.Contains("== Die Quelle des Neck ==", site);
             Assert.Contains("♪ playing nacken_de.wav", site);
             Assert.Contains("Image: file:///android_asset/nacken1.png", site);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "Droid", "Assets", "nacken1.png")), new BaseUrl().LoadImageStream("nacken1.png"));
             var left = Top;
             Assert.Contains("♪ stopped nacken_de.wav", Tap("b"));
             Tap("1");
