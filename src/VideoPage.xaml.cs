@@ -66,15 +66,15 @@ namespace Fensavik
             var filename = bildList.First().Filnamn.ToLower();
             BaseUrl _baseUrl = new BaseUrl();
             img.Source = _baseUrl.GetImagePath(filename);
-            ScheduleWebRequest(1, bildList.First().Tidkod);
+            ScheduleNextImage(1, bildList.First().Tidkod);
         }
 
 
         /// <summary>
-        /// Shows image number loop after delay seconds, then schedules the following one, so the
+        /// Shows image number index after delay seconds, then schedules the following one, so the
         /// whole slideshow is one chain of one-shot timers.
         /// </summary>
-        void ScheduleWebRequest(int loop, int delay)
+        void ScheduleNextImage(int index, int delay)
         {
             // Returning false makes each timer fire once; the next step is started by the
             // recursive call instead.
@@ -88,12 +88,12 @@ namespace Fensavik
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         // The chain ends after the last image, since no further timer is started.
-                        if (bildList.Count > loop)
+                        if (bildList.Count > index)
                         {
-                            var filename = bildList[loop].Filnamn.ToLower();
+                            var filename = bildList[index].Filnamn.ToLower();
                             BaseUrl _baseUrl = new BaseUrl();
                             img.Source = _baseUrl.GetImagePath(filename);
-                            ScheduleWebRequest(loop + 1, bildList[loop].Tidkod);
+                            ScheduleNextImage(index + 1, bildList[index].Tidkod);
                         }
                     });
                 });
