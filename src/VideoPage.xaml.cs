@@ -28,8 +28,8 @@ namespace Fensavik
         public VideoPage()
         {
             InitializeComponent();
-            var toDo = new Sagenplats();
-            viewModel = new VideoViewModel(toDo);
+            var item = new Sagenplats();
+            viewModel = new VideoViewModel(item);
             BindingContext = viewModel;
         }
         /// <summary>
